@@ -1,0 +1,10 @@
+namespace IR6500Com.Entities
+{
+    /// <summary>
+    /// Holds only a numeric key.
+    /// </summary>
+    public class Channel
+    {
+        public int ChannelId { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Text;
+
+namespace IR6500Com.Messages
+{
+    /// <summary>
+    /// Reads a ramp rate: mnemonic 'r' followed by one channel character, from address "0011".
+    /// </summary>
+    internal class ReadRampSpeed : AL808Request
+    {
+        private string channel;
+
+        public ReadRampSpeed(string channel)
+        {
+            this.channel = channel;
+        }
+
+        public DataPacket getDataToSend()
+        {
+            byte[] a0 = new byte[8];
+            a0[0] = Protocol.EOT;       // start of transmit
+            a0[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
+            a0[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
+            a0[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
+            a0[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
+            a0[5] = Protocol.HexCharToByte("72");       // ASCII r          1072
+            // Only the first ASCII byte of channel is sent; an empty string throws.
+            a0[6] = Encoding.ASCII.GetBytes(channel)[0];
+            a0[7] = Protocol.ENQ;       // end of transmit
+            return new DataPacket(a0);
+        }
+    }
+}

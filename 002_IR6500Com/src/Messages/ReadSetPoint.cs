@@ -1,0 +1,32 @@
+using System.Text;
+
+namespace IR6500Com.Messages
+{
+    /// <summary>
+    /// Reads a step set point: mnemonic 'l' followed by one channel character, from address "0011".
+    /// </summary>
+    public class ReadSetPoint : AL808Request
+    {
+        private string channel;
+
+        public ReadSetPoint(string channel)
+        {
+            this.channel = channel;
+        }
+
+        public DataPacket getDataToSend()
+        {
+            byte[] a0 = new byte[8];
+            a0[0] = Protocol.EOT;       // start of transmit
+            a0[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
+            a0[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
+            a0[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
+            a0[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
+            a0[5] = Protocol.HexCharToByte("6c");       // ASCII l          106C
+            // Only the first ASCII byte of channel is sent; an empty string throws.
+            a0[6] = Encoding.ASCII.GetBytes(channel)[0];
+            a0[7] = Protocol.ENQ;       // end of transmit
+            return new DataPacket(a0);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Text;
+
+namespace IR6500Com.Messages
+{
+    internal class SetRampValue : AL808Request
+    {
+        private string rampValue;
+        private string step;
+
+        public SetRampValue(string rampValue, string step)
+        {
+            this.rampValue = rampValue;
+            this.step = step;
+        }
+
+        public DataPacket getDataToSend()
+        {
+            // Positive values get a leading space in place of a sign, so every value starts with a
+            // sign position.
+            if (rampValue[0] != '-')
+            {
+                rampValue = " " + rampValue;
+            }
+
+            // Values under five characters get ".00" appended, or only "00" if they already
+            // contain a point; for example "5" becomes " 5" and then " 5.00".
+            if ( rampValue.Length < 5 )
+            {
+                if ( !rampValue.Contains('.') ) 
+                {
+                    rampValue = rampValue + ".";
+                }
+                rampValue = rampValue + "00";
+            }
+
+            byte[] a0 = new byte[15];
+            a0[0] = Protocol.EOT;       // start of transmit
+            a0[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
+            a0[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
+            a0[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
+            a0[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
+            a0[5] = Protocol.STX;       // start text
+            a0[6] = Protocol.HexCharToByte("72");     // r Ramp rate
+            a0[7] = Encoding.ASCII.GetBytes(step)[0];
+            // Exactly five characters are sent, so a value longer than five is truncated and "-1"
+            // gives "-1.00".
+            a0[8] = Encoding.ASCII.GetBytes(rampValue)[0];
+            a0[9] = Encoding.ASCII.GetBytes(rampValue)[1];
+            a0[10] = Encoding.ASCII.GetBytes(rampValue)[2];
+            a0[11] = Encoding.ASCII.GetBytes(rampValue)[3];
+            a0[12] = Encoding.ASCII.GetBytes(rampValue)[4];
+            a0[13] = Protocol.ETX;       // end of text
+            // Checksum is the XOR from the mnemonic byte through ETX, excluding STX and the
+            // address.
+            a0[14] = (byte)(a0[6] ^ a0[7] ^ a0[8] ^ a0[9] ^ a0[10] ^ a0[11] ^ a0[12] ^ a0[13]);
+            return new DataPacket(a0);
+        }
+    }
+}
