@@ -15,6 +15,9 @@ public class ProfileStorage : DbContext
     {
         // The database file sits next to the executable, not in the user's profile folder.
         this.dbPath = System.IO.Path.Join(AppDomain.CurrentDomain.BaseDirectory, "profiles.dat");
+        // A new file gets its schema from the model; Migrate() cannot apply NullableBedTemperature
+        // on SQLite here.
+        this.Database.EnsureCreated();
     }
 
     /// <summary>

@@ -228,13 +228,6 @@ namespace IR6500Com.Migrations
                         .HasForeignKey("ExtendedProfileId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
-
-                    b.Navigation("ExtendedProfile");
-                });
-
-            modelBuilder.Entity("IR6500Com.Entities.ExtendedProfile", b =>
-                {
-                    b.Navigation("Steps");
                 });
 #pragma warning restore 612, 618
         }

@@ -22,6 +22,59 @@ namespace IR6500Com.Migrations
             // no effect on the schema.
             modelBuilder.HasAnnotation("ProductVersion", "9.0.0");
 
+            modelBuilder.Entity("IR6500Com.Entities.ExtendedProfile", b =>
+                {
+                    b.Property<long>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("INTEGER");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("ExtendedProfiles");
+                });
+
+            modelBuilder.Entity("IR6500Com.Entities.ExtendedProfileStep", b =>
+                {
+                    b.Property<long>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("INTEGER");
+
+                    b.Property<string>("BedTemperature")
+                        .HasColumnType("TEXT");
+
+                    b.Property<string>("Dwell")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.Property<long>("ExtendedProfileId")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.Property<string>("Ramp")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.Property<string>("Temperature")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.Property<bool>("WaitForBed")
+                        .HasColumnType("INTEGER");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ExtendedProfileId");
+
+                    b.ToTable("ExtendedProfilesStep");
+                });
+
             // The entity is named by its full type name as a string, so renaming or moving the
             // Profile class shows up as a model change in the next migration.
             modelBuilder.Entity("IR6500Com.Entities.Profile", b =>
@@ -155,6 +208,15 @@ namespace IR6500Com.Migrations
                     // The table name Profiles must stay the same as in the migration, or the next
                     // migration will rename or recreate the table.
                     b.ToTable("Profiles");
+                });
+
+            modelBuilder.Entity("IR6500Com.Entities.ExtendedProfileStep", b =>
+                {
+                    b.HasOne("IR6500Com.Entities.ExtendedProfile", "ExtendedProfile")
+                        .WithMany("Steps")
+                        .HasForeignKey("ExtendedProfileId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
                 });
 #pragma warning restore 612, 618
         }
