@@ -725,6 +725,9 @@ namespace IR6500
         private void CurvePlot_Paint(object sender, PaintEventArgs e)
         {
             RepaintPlot(xOffset, yOffset);
+            // The double-buffered PictureBox covers what was drawn during its paint, and under
+            // Mono the first paint comes after the plot timer has fired, so it draws once more.
+            PlotUpdateTimer.Enabled = true;
         }
 
         private void LoadPresetButton_Click(object sender, EventArgs e)
