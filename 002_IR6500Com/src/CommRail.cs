@@ -91,7 +91,6 @@ public class CommRail
         serialPort.DataBits = 7;
         serialPort.Handshake = Handshake.None;
         serialPort.RtsEnable = true;
-        serialPort.ReceivedBytesThreshold = 1;
 
         totalReceived = 0;
         waitingForResponse = false;
@@ -186,11 +185,13 @@ public class CommRail
 
     public void Send(IR6500Com.Messages.AL808Request request)
     {
-        // Packets with no bytes are dropped without being queued.
-        if (request.getDataToSend().length == 0)
+        // Packets with no bytes are dropped without being queued. The frame is built once:
+        // SetRampValue pads its value again on every call.
+        DataPacket packet = request.getDataToSend();
+        if (packet.length == 0)
             return;
 
-        toSend.Enqueue(request.getDataToSend());
+        toSend.Enqueue(packet);
     }
 
     /// <summary>
@@ -201,7 +202,7 @@ public class CommRail
     {
         while (running)
         {
-            if (IsOpen() && toSend.Any())
+            if (IsOpen() && toSend.Count > 0)
             {
                 DataPacket dataPacket = toSend.Dequeue();
 

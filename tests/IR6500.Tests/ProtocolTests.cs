@@ -1,0 +1,69 @@
+using System.Reflection;
+using System.Text;
+using IR6500Com;
+using Xunit;
+
+namespace IR6500.Tests;
+
+/// <summary>The frames CommRail queues and how it reads the controller's answers.</summary>
+public class ProtocolTests
+{
+    readonly CommRail rail = new();
+
+    /// <summary>A write frame to address 0011 as the controller checks it.</summary>
+    static string Write(string payload)
+    {
+        var check = (payload + "\x03").Aggregate(0, (bcc, c) => bcc ^ c);
+        return "\x04" + "0011\x02" + payload + "\x03" + (char)check;
+    }
+
+    List<string> Sent() => rail.toSend.Select(p => p.stringData).ToList();
+
+    [Fact]
+    public void ValuesArePaddedAndCheckedAsTheControllerExpects()
+    {
+        rail.UploadRampValue("1", "1", "5");
+        rail.UploadRampValue("1", "2", "-1");
+        rail.UploadRampValue("1", "3", "2.5");
+        rail.UploadSetPoint("1", "4", "80");
+        rail.UploadDwellTime("1", "5", "5");
+        rail.UploadHbValue("1", "7");
+        rail.Start("1");
+        rail.Stop();
+        Assert.Equal(new[]
+        {
+            Write("ch1"), Write("r1 5.00"), Write("r2-1.00"), Write("r3 2.50"), Write("l4080"), Write("t5005"), Write("Hb007"),
+            Write("ch1"), Write("#30001"), Write("#30000")
+        }, Sent());
+    }
+
+    [Fact]
+    public void UploadsSwitchChannelOnlyWhenTheChannelDiffers()
+    {
+        rail.UploadSetPoint("2", "1", "100");
+        rail.UploadDwellTime("2", "1", "30");
+        rail.UploadSetPoint("3", "1", "100");
+        Assert.Equal(new[] { "ch2", "l1100", "t1030", "ch3", "l1100" }, Sent().Select(f => f.Substring(6, f.Length - 8)));
+        Assert.Equal("3", rail.CurrentChannel);
+    }
+
+    bool Receive(string bytes) =>
+        (bool)typeof(CommRail).GetMethod("processRxBuffer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rail, new object[] { bytes });
+
+    [Fact]
+    public void AnswersAreReadFromTheLastStxAndOnlyOnceAByteFollowsEtx()
+    {
+        Assert.False(Receive("\x02PV123\x03"));
+        Assert.Empty(rail.responseQueue);
+
+        Assert.True(Receive("\x02PV1\x02SP250\x03X"));
+        var answer = rail.responseQueue.Single();
+        Assert.Equal(("SP", "250"), (answer.getType(), answer.getValue()));
+        Assert.Equal(250m, rail.CurrentSetPoint);
+
+        Assert.True(Receive("\x06"));
+        Assert.True(Receive("\x15"));
+        Assert.False(Receive("PV1"));
+        Assert.Single(rail.responseQueue);
+    }
+}
