@@ -115,8 +115,10 @@ class Controller:
         self.advance()
         if mnemonic == "ch":
             self.channel = value
+        elif mnemonic == "#3" and value == "0001":
+            self.start()
         elif mnemonic == "#3":
-            self.start() if value == "0001" else self.stop()
+            self.stop()
         elif mnemonic in self.memory(self.channel):
             self.memory(self.channel)[mnemonic] = value
         else:
