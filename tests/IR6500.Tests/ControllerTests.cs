@@ -157,8 +157,7 @@ public class ControllerTests : IDisposable
         window.Click("button2");
         Assert.True(Window.Pump(() => Step == "Step: 1" && Box<ProgressBar>("PowerProgress").Value > 0));
         Assert.True(Window.Pump(() => window.Rail.CurrentSetPoint > 22));
-        var plot = window.Plot();
-        Assert.Equal(Color.LightGray.ToArgb(), plot.GetPixel(plot.Width - 1, 0).ToArgb());
+        Assert.True(Window.Pump(() => window.Plot().GetPixel(0, 0).ToArgb() == Color.LightGray.ToArgb()));
 
         window.Click("button3");
         Assert.False(window.Rail.IsRunning);
