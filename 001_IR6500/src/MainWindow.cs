@@ -834,7 +834,8 @@ namespace IR6500
 
         /// <summary>
         /// Acts as a one-shot timer. It disables itself after the first repaint, so the profile is
-        /// drawn once after the form has loaded.
+        /// drawn once after the form has loaded, and once after each paint of the plot, which
+        /// turns it on again.
         /// </summary>
         private void PlotUpdateTimer_Tick(object sender, EventArgs e)
         {
