@@ -77,11 +77,10 @@ public class CommRail
 
     /// <summary>
     /// Returns true on every path that completes. A failure to open the port surfaces as an
-    /// exception from serialPort.Open.
+    /// exception from serialPort.Open, with IsConnecting cleared again.
     /// </summary>
     public Boolean Open(string portName, int bitrate)
     {
-        IsConnecting = true;
         serialPort.PortName = portName;
         serialPort.BaudRate = bitrate;
         // Framing is 7 data bits, odd parity and one stop bit. Every byte the sender writes and
@@ -96,7 +95,16 @@ public class CommRail
         waitingForResponse = false;
         buffer = "";
 
-        serialPort.Open();
+        IsConnecting = true;
+        try
+        {
+            serialPort.Open();
+        }
+        catch
+        {
+            IsConnecting = false;
+            throw;
+        }
 
         // Must be set before the threads start, or their loops exit at once.
         running = true;
@@ -276,12 +284,13 @@ public class CommRail
         // Both bytes only have to be present, not in order.
         bool hasEnd = buffByte.Contains(Protocol.STX) && buffByte.Contains(Protocol.ETX);
 
-        // find out how many STX we have in the packet.
+        // find out how many STX we have in the packet. The byte right after ETX is the BCC, which
+        // may be 0x02 itself: it does not start another frame.
         int numberOfStx = 0;
         int lastStxIndex = 0;
         for (int i = 0; i < totalLength; i++)
         {
-            if (buffByte[i] == Protocol.STX)
+            if (buffByte[i] == Protocol.STX && (i == 0 || buffByte[i - 1] != Protocol.ETX))
             {
                 numberOfStx++;
                 lastStxIndex = i;
@@ -289,8 +298,9 @@ public class CommRail
         }
 
         // Several STX bytes mean earlier fragments are stale, so parsing restarts at the last STX.
-        // For example, "\x02PV1\x02SP250\x03…" is reparsed as "\x02SP250\x03…". The byte index
-        // works as a string index because ASCII maps one char to one byte.
+        // For example, "\x02PV1\x02SP250\x03…" is reparsed as "\x02SP250\x03…", while
+        // "\x02PV25\x03\x02" is one frame with the BCC 0x02. The byte index works as a string
+        // index because ASCII maps one char to one byte.
         if (numberOfStx > 1)
         {
             Logger.Info("invalid packet received: " + Encoding.ASCII.GetString(buffByte));

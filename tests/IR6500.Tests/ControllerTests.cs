@@ -68,6 +68,8 @@ public class ControllerTests : IDisposable
         Connect(baud: "fast");
         Connect(port: controller.Port + "-missing");
         Assert.Equal(2, window.Dialogs.Count(d => d.StartsWith("Connection Error: ERROR: ")));
+        Assert.False(window.Rail.IsConnecting);
+        Assert.True(Window.Pump(() => Status == "NOT CONNECTED"));
 
         Connected();
         Assert.Equal("CONNECTED", Status);

@@ -65,5 +65,9 @@ public class ProtocolTests
         Assert.True(Receive("\x15"));
         Assert.False(Receive("PV1"));
         Assert.Single(rail.responseQueue);
+
+        // The byte after ETX is the BCC, here 0x02: it starts no frame.
+        Assert.True(Receive("\x02PV25\x03\x02"));
+        Assert.Equal(25m, rail.CurrentTemperature);
     }
 }
