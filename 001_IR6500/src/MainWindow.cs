@@ -1127,6 +1127,10 @@ namespace IR6500
                 // This blocks the UI thread for one second between stopping the preheating channel
                 // and starting the target. No form timer ticks run meanwhile.
                 Thread.Sleep(1000);
+                // The stopped preheating channel's replies, with its step falling to 0, must not
+                // end the target's run: they are dropped and the target counts its steps from 0.
+                rail.responseQueue.Clear();
+                this.CurrentStep = 0;
                 rail.Start(PTNBox.Text);
                 // Resetting the x position makes the live plot clear and start again at the left
                 // edge.
@@ -1142,6 +1146,8 @@ namespace IR6500
                 preheatingTimer.Enabled = false;
                 PlaySound("preheating_done");
                 Thread.Sleep(1000);
+                rail.responseQueue.Clear();
+                this.CurrentStep = 0;
                 rail.Start(PTNBox.Text);
                 processTimeStep = 0;
                 return;

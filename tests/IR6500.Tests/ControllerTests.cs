@@ -214,6 +214,11 @@ public class ControllerTests : IDisposable
         Assert.Equal("0", window.Rail.CurrentChannel);
         Assert.True(window.Rail.IsRunning);
         Assert.False(window.Get<System.Windows.Forms.Timer>("preheatingTimer").Enabled);
+
+        // The stopped preheating channel's falling step does not end the PTN's run, which counts its own steps.
+        Assert.True(Window.Pump(() => Step == "Step: 1" && window.Rail.CurrentSetPoint > 22));
+        Assert.True(window.Rail.IsRunning);
+        Assert.DoesNotContain("Done: Process has finished.", window.Dialogs);
     }
 
     [Fact]
