@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using IR6500Com.Entities;
 using Microsoft.EntityFrameworkCore;
 using System.Drawing;
+using System.Globalization;
 using System.Media;
 using System.Threading;
 
@@ -165,7 +166,8 @@ namespace IR6500
             }
             rail.Close();
             // Drops commands still waiting to be sent.
-            rail.toSend.Clear();
+            lock (rail.toSend)
+                rail.toSend.Clear();
             PlaySound("disconnected");
         }
 
@@ -249,7 +251,9 @@ namespace IR6500
                 return;
             }
 
-            GenericResponse rsp = rail.responseQueue.Dequeue();
+            GenericResponse rsp;
+            lock (rail.responseQueue)
+                rsp = rail.responseQueue.Dequeue();
 
             char responseType = rsp.getType()[0];
 
@@ -304,7 +308,7 @@ namespace IR6500
         {
             int received = Convert.ToInt32(this.CurrentStep * 1000);
 
-            int sent = Convert.ToInt32(decimal.Parse(data) * 1000);
+            int sent = Convert.ToInt32(decimal.Parse(data, CultureInfo.InvariantCulture) * 1000);
 
             // A higher step than before means the device moved on.
             if (received < sent)
@@ -319,13 +323,13 @@ namespace IR6500
                 // The step is stored before the modal message box because form timer ticks keep
                 // running while the box is shown. A repeated SE in that time then compares against
                 // the new value and does not finish the process twice.
-                this.CurrentStep = decimal.Parse(data);
+                this.CurrentStep = decimal.Parse(data, CultureInfo.InvariantCulture);
                 PlaySound("process_completed");
                 MessageBox.Show(this, "Process has finished.", "Done", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
 
-            this.CurrentStep = decimal.Parse(data);
+            this.CurrentStep = decimal.Parse(data, CultureInfo.InvariantCulture);
         }
 
         private void updateOutputPower(string type, string data)
@@ -334,7 +338,7 @@ namespace IR6500
             {
                 // A value outside the bar's range throws too. Such failures are logged here just
                 // like parse failures.
-                PowerProgress.Value = Convert.ToInt32(decimal.Parse(data));
+                PowerProgress.Value = Convert.ToInt32(decimal.Parse(data, CultureInfo.InvariantCulture));
             }
             catch (Exception e)
             {
@@ -347,7 +351,7 @@ namespace IR6500
             // Only the label text loses dots and spaces. The stored value is parsed from the raw
             // text.
             this.CurrentSetpointLabel.Text = data.Replace(".", "").Replace(" ", "") + "°C";
-            currentSetValue = decimal.Parse(data);
+            currentSetValue = decimal.Parse(data, CultureInfo.InvariantCulture);
         }
 
         private void updateCurrentTemperature(string type, string data)
@@ -355,7 +359,7 @@ namespace IR6500
             this.CurrentTemperatureLabel.Text = data.Replace(".", "").Replace(" ", "") + "°C";
             try
             {
-                currentTemperature = decimal.Parse(data);
+                currentTemperature = decimal.Parse(data, CultureInfo.InvariantCulture);
             }
             catch (Exception e)
             {
@@ -365,7 +369,7 @@ namespace IR6500
 
         private void updateHoldback(string type, string data, string v)
         {
-            this.holdbackBox.Value = decimal.Parse(data);
+            this.holdbackBox.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
         }
 
         private void updateDwellTime(string type, string data, string channel)
@@ -373,28 +377,28 @@ namespace IR6500
             switch (type)
             {
                 case "t1":
-                    this.t1box.Value = decimal.Parse(data);
+                    this.t1box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t2":
-                    this.t2box.Value = decimal.Parse(data);
+                    this.t2box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t3":
-                    this.t3box.Value = decimal.Parse(data);
+                    this.t3box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t4":
-                    this.t4box.Value = decimal.Parse(data);
+                    this.t4box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t5":
-                    this.t5box.Value = decimal.Parse(data);
+                    this.t5box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t6":
-                    this.t6box.Value = decimal.Parse(data);
+                    this.t6box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t7":
-                    this.t7box.Value = decimal.Parse(data);
+                    this.t7box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "t8":
-                    this.t8box.Value = decimal.Parse(data);
+                    this.t8box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
             }
         }
@@ -404,21 +408,21 @@ namespace IR6500
             switch (type)
             {
                 case "l1":
-                    this.l1box.Value = decimal.Parse(data); break;
+                    this.l1box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l2":
-                    this.l2box.Value = decimal.Parse(data); break;
+                    this.l2box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l3":
-                    this.l3box.Value = decimal.Parse(data); break;
+                    this.l3box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l4":
-                    this.l4box.Value = decimal.Parse(data); break;
+                    this.l4box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l5":
-                    this.l5box.Value = decimal.Parse(data); break;
+                    this.l5box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l6":
-                    this.l6box.Value = decimal.Parse(data); break;
+                    this.l6box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l7":
-                    this.l7box.Value = decimal.Parse(data); break;
+                    this.l7box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
                 case "l8":
-                    this.l8box.Value = decimal.Parse(data); break;
+                    this.l8box.Value = decimal.Parse(data, CultureInfo.InvariantCulture); break;
 
 
             }
@@ -429,28 +433,28 @@ namespace IR6500
             switch (type)
             {
                 case "r1":
-                    this.r1box.Value = decimal.Parse(data);
+                    this.r1box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r2":
-                    this.r2box.Value = decimal.Parse(data);
+                    this.r2box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r3":
-                    this.r3box.Value = decimal.Parse(data);
+                    this.r3box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r4":
-                    this.r4box.Value = decimal.Parse(data);
+                    this.r4box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r5":
-                    this.r5box.Value = decimal.Parse(data);
+                    this.r5box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r6":
-                    this.r6box.Value = decimal.Parse(data);
+                    this.r6box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r7":
-                    this.r7box.Value = decimal.Parse(data);
+                    this.r7box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
                 case "r8":
-                    this.r8box.Value = decimal.Parse(data);
+                    this.r8box.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
                     break;
 
 
@@ -856,15 +860,16 @@ namespace IR6500
                 return;
             }
             // Upload order is eight ramps, eight set points, eight dwell times, then holdback, all
-            // to the channel chosen in PTNBox.
-            rail.UploadRampValue(PTNBox.Text, "1", r1box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "2", r2box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "3", r3box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "4", r4box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "5", r5box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "6", r6box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "7", r7box.Value.ToString());
-            rail.UploadRampValue(PTNBox.Text, "8", r8box.Value.ToString());
+            // to the channel chosen in PTNBox. The device reads and writes decimals with a point,
+            // whatever the culture.
+            rail.UploadRampValue(PTNBox.Text, "1", r1box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "2", r2box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "3", r3box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "4", r4box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "5", r5box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "6", r6box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "7", r7box.Value.ToString(CultureInfo.InvariantCulture));
+            rail.UploadRampValue(PTNBox.Text, "8", r8box.Value.ToString(CultureInfo.InvariantCulture));
 
             rail.UploadSetPoint(PTNBox.Text, "1", l1box.Value.ToString());
             rail.UploadSetPoint(PTNBox.Text, "2", l2box.Value.ToString());
@@ -1129,7 +1134,8 @@ namespace IR6500
                 Thread.Sleep(1000);
                 // The stopped preheating channel's replies, with its step falling to 0, must not
                 // end the target's run: they are dropped and the target counts its steps from 0.
-                rail.responseQueue.Clear();
+                lock (rail.responseQueue)
+                    rail.responseQueue.Clear();
                 this.CurrentStep = 0;
                 rail.Start(PTNBox.Text);
                 // Resetting the x position makes the live plot clear and start again at the left
@@ -1146,7 +1152,8 @@ namespace IR6500
                 preheatingTimer.Enabled = false;
                 PlaySound("preheating_done");
                 Thread.Sleep(1000);
-                rail.responseQueue.Clear();
+                lock (rail.responseQueue)
+                    rail.responseQueue.Clear();
                 this.CurrentStep = 0;
                 rail.Start(PTNBox.Text);
                 processTimeStep = 0;

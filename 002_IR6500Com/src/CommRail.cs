@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -26,6 +27,8 @@ public class CommRail
     public bool IsConnecting { get; private set; }
     public bool IsRunning { get; private set; }
     public string CurrentChannel { get; private set; } = "";
+    /// <summary>The channel of the packet in flight, which its reply is tagged with.</summary>
+    private string sentChannel = "";
     public decimal CurrentSetPoint { get; private set; }
     public decimal CurrentTemperature { get; private set; }
     public decimal CurrentOutputPower { get; private set; }
@@ -106,6 +109,13 @@ public class CommRail
             throw;
         }
 
+        // Loops of an earlier Open may still be asleep: they end before running is set again, or
+        // they would run on beside the new ones.
+        running = false;
+        senderThread?.Join();
+        ProcessStatusThread?.Join();
+        TemperatureHistoryThread?.Join();
+
         // Must be set before the threads start, or their loops exit at once.
         running = true;
 
@@ -178,7 +188,8 @@ public class CommRail
 
     public void Close()
     {
-        // The loops see this at their next check. Close does not wait for them to finish.
+        // The loops see this at their next check. Close does not wait for them to finish; the
+        // next Open does.
         this.running = false;
         this.buffer = "";
         if (serialPort == null)
@@ -198,8 +209,11 @@ public class CommRail
         DataPacket packet = request.getDataToSend();
         if (packet.length == 0)
             return;
+        packet.channel = CurrentChannel;
 
-        toSend.Enqueue(packet);
+        // The UI, poll and sender threads all use the queue, so each change to it is locked.
+        lock (toSend)
+            toSend.Enqueue(packet);
     }
 
     /// <summary>
@@ -212,7 +226,13 @@ public class CommRail
         {
             if (IsOpen() && toSend.Count > 0)
             {
-                DataPacket dataPacket = toSend.Dequeue();
+                DataPacket dataPacket;
+                lock (toSend)
+                {
+                    if (toSend.Count == 0)
+                        continue;
+                    dataPacket = toSend.Dequeue();
+                }
 
                 if (dataPacket == null)
                 {
@@ -220,8 +240,18 @@ public class CommRail
                     continue;
                 }
 
+                sentChannel = dataPacket.channel;
                 waitingForResponse = true;
-                serialPort.Write(dataPacket.data, 0, dataPacket.data.Length);
+                try
+                {
+                    serialPort.Write(dataPacket.data, 0, dataPacket.data.Length);
+                }
+                catch (Exception e)
+                {
+                    // Close may have shut the port since the check above.
+                    Logger.Error("Error writing serial data: " + e.Message);
+                    continue;
+                }
 
                 Thread.Sleep(10);
 
@@ -356,12 +386,12 @@ public class CommRail
             if (indexOfSeparator == totalLength)
                 return false;
 
-            // Tagged with the channel current at parse time, not the channel at the time of the
-            // request.
-            var response = new IR6500Com.Responses.GenericResponse(parsedData.ToArray(), CurrentChannel);
+            // Tagged with the channel that was current when the request was queued.
+            var response = new IR6500Com.Responses.GenericResponse(parsedData.ToArray(), sentChannel);
             processResponse(response);
 
-            responseQueue.Enqueue(response);
+            lock (responseQueue)
+                responseQueue.Enqueue(response);
 
             waitingForResponse = false;
             return true;
@@ -390,18 +420,20 @@ public class CommRail
 
     private void processResponse(Responses.GenericResponse response)
     {
-        // Only SP, PV and OP update state. decimal.Parse uses the current culture and throws
-        // FormatException on a non-numeric value.
+        // Only SP, PV and OP update state. The device writes a point for decimals whatever the
+        // culture, and a value that is not a number leaves the last one in place.
+        if (!decimal.TryParse(response.getValue(), NumberStyles.Number, CultureInfo.InvariantCulture, out var value))
+            return;
         switch (response.getType())
         {
             case "SP":
-                CurrentSetPoint = decimal.Parse(response.getValue());
+                CurrentSetPoint = value;
                 break;
             case "PV":
-                CurrentTemperature = decimal.Parse(response.getValue());
+                CurrentTemperature = value;
                 break;
             case "OP":
-                CurrentOutputPower = decimal.Parse(response.getValue());
+                CurrentOutputPower = value;
                 break;
         }
     }
@@ -442,7 +474,7 @@ public class CommRail
     {
         Send(new IR6500Com.Messages.SwitchToChannel(channel));
         // CurrentChannel changes when the switch is queued, not when it is acknowledged. Replies
-        // to reads queued before the switch are therefore tagged with the new channel.
+        // are tagged with the channel their packet was queued under.
         this.CurrentChannel = channel;
     }
 

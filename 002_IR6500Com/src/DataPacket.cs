@@ -9,6 +9,8 @@ public class DataPacket
     public string hexData { get; }
     public int length { get; }
     public DateTime dateTime { get; }
+    /// <summary>The channel that was current when CommRail queued the packet.</summary>
+    public string channel { get; set; } = "";
 
     /// <summary>
     /// Length is fixed at construction. hexData is space-separated, so bytes 0x02 0x50 become "02

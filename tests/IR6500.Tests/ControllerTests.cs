@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using IR6500Com;
 using Xunit;
@@ -10,11 +11,13 @@ public class ControllerTests : IDisposable
 {
     readonly StandIn controller = new();
     readonly Window window = new();
+    readonly CultureInfo culture = CultureInfo.CurrentCulture;
 
     public void Dispose()
     {
         window.Dispose();
         controller.Dispose();
+        CultureInfo.CurrentCulture = culture;
     }
 
     T Box<T>(string name) => window.Get<T>(name);
@@ -109,6 +112,14 @@ public class ControllerTests : IDisposable
         window.Click("DisconnectButton");
         Assert.False(window.Rail.IsOpen());
         Assert.True(Window.Pump(() => Status == "NOT CONNECTED"));
+
+        // Connecting again at once runs the loops once, not beside the last connection's.
+        Connected();
+        window.Click("DisconnectButton");
+        Connected();
+        var samples = window.Rail.TemperatureHistory.Count;
+        Window.Wait(4100);
+        Assert.InRange(window.Rail.TemperatureHistory.Count - samples, 2, 3);
     }
 
     [Fact]
@@ -127,6 +138,8 @@ public class ControllerTests : IDisposable
     [Fact]
     public void DownloadFillsTheBoxesFromTheChosenChannel()
     {
+        // The device's decimal point holds in a comma culture.
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         Connected();
         Download("5");
         Assert.Equal(new[] { 1.00m, 25m, 1m }, new[] { "r8box", "l8box", "t1box" }.Select(b => Box<NumericUpDown>(b).Value));
@@ -136,6 +149,7 @@ public class ControllerTests : IDisposable
     [Fact]
     public void UploadSendsTheProfileToTheChosenChannelAfterConfirmation()
     {
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         Connected();
         Profile(2.5m, 180m, 45m, cut: 8);
         Box<NumericUpDown>("holdbackBox").Value = 7;

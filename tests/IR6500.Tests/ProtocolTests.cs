@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Reflection;
 using System.Text;
 using IR6500Com;
@@ -69,5 +70,38 @@ public class ProtocolTests
         // The byte after ETX is the BCC, here 0x02: it starts no frame.
         Assert.True(Receive("\x02PV25\x03\x02"));
         Assert.Equal(25m, rail.CurrentTemperature);
+
+        // The device's decimal point holds in a comma culture, and a reading that is no number
+        // keeps the last one.
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.True(Receive("\x02SP25.5\x03X"));
+            Assert.True(Receive("\x02PV----\x03X"));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        Assert.Equal((25.5m, 25m), (rail.CurrentSetPoint, rail.CurrentTemperature));
+    }
+
+    [Fact]
+    public void RepliesCarryTheChannelTheirReadWasQueuedFor()
+    {
+        using var controller = new StandIn();
+        rail.Open(controller.Port, 9600);
+        try
+        {
+            rail.RequestCurveFromChannel("1");
+            rail.RequestCurveFromChannel("2");
+            Assert.True(Window.Pump(() => rail.responseQueue.Count(r => r.getType() == "Hb") == 2));
+            Assert.Equal(new[] { "1", "2" }, rail.responseQueue.Where(r => r.getType() == "Hb").Select(r => r.getChannel()));
+        }
+        finally
+        {
+            rail.Close();
+        }
     }
 }
