@@ -524,7 +524,7 @@ namespace IR6500
         private void CurvePlotRefreshButton_Click(object sender, EventArgs e)
         {
             RepaintPlot(xOffset, yOffset);
-            ProfileStorage storage = new ProfileStorage();
+            using ProfileStorage storage = new ProfileStorage();
         }
 
         /// <summary>
@@ -540,7 +540,7 @@ namespace IR6500
                 PlotCurrentTemperature();
                 return;
             }
-            Graphics g = this.CurvePlot.CreateGraphics();
+            using Graphics g = this.CurvePlot.CreateGraphics();
 
             g.Clear(Color.Aqua);
 
@@ -654,7 +654,7 @@ namespace IR6500
         /// </summary>
         private void PlotCurrentTemperature()
         {
-            Graphics g = this.CurvePlot.CreateGraphics();
+            using Graphics g = this.CurvePlot.CreateGraphics();
             int height = this.CurvePlot.Height;
             if (processTimeStep == 0)
             {
@@ -662,9 +662,9 @@ namespace IR6500
             }
             processTimeStep++;
 
-            Pen pen = new Pen(Color.Red, 1);
-            Pen setPointPen = new Pen(Color.Blue, 1);
-            Pen eqPen = new Pen(Color.Green, 1);
+            using Pen pen = new Pen(Color.Red, 1);
+            using Pen setPointPen = new Pen(Color.Blue, 1);
+            using Pen eqPen = new Pen(Color.Green, 1);
 
             // int.Parse needs both values to format as whole numbers without a decimal separator.
             int current = int.Parse(currentTemperature.ToString());
@@ -695,10 +695,10 @@ namespace IR6500
         /// </summary>
         int drawSegment(int leftPosition, decimal ramp, int setPoint, int previousSetPoint, int dwellTime, Graphics canvas, int width, int height)
         {
-            Pen blackPen = new Pen(Color.Black, 2);
+            using Pen blackPen = new Pen(Color.Black, 2);
 
-            Font drawFont = new Font("Courier New", 10);
-            SolidBrush drawBrush = new SolidBrush(Color.Black);
+            using Font drawFont = new Font("Courier New", 10);
+            using SolidBrush drawBrush = new SolidBrush(Color.Black);
 
             int curveLenght = 0;
             decimal curveHeight = previousSetPoint;
@@ -742,7 +742,7 @@ namespace IR6500
                 MessageBox.Show(this, "No preset selected. Please select the preset to load.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            ProfileStorage storage = new ProfileStorage();
+            using ProfileStorage storage = new ProfileStorage();
             Profile profile = storage.FetchProfile(PresetCombo.Text);
 
             LoadProfile(profile);
@@ -956,6 +956,7 @@ namespace IR6500
                 var updateResult = MessageBox.Show(this, "Profile with this name already exists. Update existing profile?", "Profile Already Exists", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                 if (updateResult == DialogResult.No)
                 {
+                    storage.Dispose();
                     return;
                 }
                 Profile updateProfile = storage.FetchProfile(profileName);
@@ -1081,9 +1082,9 @@ namespace IR6500
                 return;
             }
 
-            // Ticks where the reading is more than 5 above the temperature at start return here.
-            // They never reach the stability check or the tick-limit check below.
-            if(preheatingInitialTemp + 5 < currentTemperature)
+            // Ticks where the reading is more than 5 above the temperature at start return here
+            // until MAX_PREHEATING_CYCLES have passed; after that they reach the checks below.
+            if(preheatingInitialTemp + 5 < currentTemperature && preheatingTimeElapsed <= MAX_PREHEATING_CYCLES)
             {
                 return;
             }

@@ -236,6 +236,24 @@ public class ControllerTests : IDisposable
     }
 
     [Fact]
+    public void SmartPreheatingHandsOverAtTheTickLimitWhenTheReadingRoseAboveItsStart()
+    {
+        // START before the first reading is read takes 0 as the start temperature.
+        Connect();
+        Box<CheckBox>("preheatingEnableBox").Checked = true;
+        Box<ComboBox>("PTNBox").SelectedItem = "0";
+        Box<ComboBox>("preheatingChanneBox").SelectedItem = "9";
+        window.Click("button2");
+        Assert.True(Window.Pump(() => Box<Label>("CurrentTemperatureLabel").Text == "22°C"));
+
+        var tick = 0;
+        for (; tick < 50 && window.Rail.CurrentChannel == "9"; tick++)
+            window.Call("preheatingTimer_Tick");
+        Assert.Equal(MainWindow.MAX_PREHEATING_CYCLES + 1, tick);
+        Assert.Equal("0", window.Rail.CurrentChannel);
+    }
+
+    [Fact]
     public void AvailablePortsAreTheMachinesSerialDevices()
     {
         Assert.All(new CommRail().GetAvailablePorts(), port => Assert.True(File.Exists(port)));
