@@ -268,20 +268,21 @@ public class CommRail
                     try
                     {
                         toReadBytes = serialPort.BytesToRead;
+
+                        // Close may shut the port between these reads too.
+                        if (toReadBytes > 0)
+                        {
+                            var buff = new byte[serialPort.BytesToRead];
+                            serialPort.Read(buff, 0, buff.Length);
+
+                            buffer += System.Text.Encoding.ASCII.GetString(buff);
+                        }
                     }
                     catch (Exception e)
                     {
                         keepReading = false;
                         Logger.Error("Error reading serial data: " + e.Message);
                         continue;
-                    }
-
-                    if (toReadBytes > 0)
-                    {
-                        var buff = new byte[serialPort.BytesToRead];
-                        serialPort.Read(buff, 0, buff.Length);
-
-                        buffer += System.Text.Encoding.ASCII.GetString(buff);
                     }
 
                     if (processRxBuffer(buffer))
