@@ -96,8 +96,14 @@ public class ProtocolTests
         {
             rail.RequestCurveFromChannel("1");
             rail.RequestCurveFromChannel("2");
-            Assert.True(Window.Pump(() => rail.responseQueue.Count(r => r.getType() == "Hb") == 2));
-            Assert.Equal(new[] { "1", "2" }, rail.responseQueue.Where(r => r.getType() == "Hb").Select(r => r.getChannel()));
+            // The sender thread adds to the queue meanwhile, so it is read under its lock.
+            List<string> Holdbacks()
+            {
+                lock (rail.responseQueue)
+                    return rail.responseQueue.Where(r => r.getType() == "Hb").Select(r => r.getChannel()).ToList();
+            }
+            Assert.True(Window.Pump(() => Holdbacks().Count == 2));
+            Assert.Equal(new[] { "1", "2" }, Holdbacks());
         }
         finally
         {
