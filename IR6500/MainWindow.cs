@@ -300,24 +300,24 @@ namespace IR6500
 
         }
 
-            /// <summary>
-            /// Handles an SE response. Steps are compared as integers scaled by 1000, so fractional
-            /// step values compare exactly to three places.
-            /// </summary>
-            private void UpdateCurrentStep(string type, string data)
+        /// <summary>
+        /// Handles an SE response. Steps are compared as integers scaled by 1000, so fractional
+        /// step values compare exactly to three places.
+        /// </summary>
+        private void UpdateCurrentStep(string type, string data)
         {
-            int received = Convert.ToInt32(this.CurrentStep * 1000);
+            int previousStep = Convert.ToInt32(this.CurrentStep * 1000);
 
-            int sent = Convert.ToInt32(decimal.Parse(data, CultureInfo.InvariantCulture) * 1000);
+            int reportedStep = Convert.ToInt32(decimal.Parse(data, CultureInfo.InvariantCulture) * 1000);
 
             // A higher step than before means the device moved on.
-            if (received < sent)
+            if (previousStep < reportedStep)
             {
                 PlaySound("step_updated");
             }
             // A lower step than before is taken as the end of the program, for example 8 followed
             // by 0.
-            if (received > sent)
+            if (previousStep > reportedStep)
             {
                 rail.Stop();
                 // The step is stored before the modal message box because form timer ticks keep
@@ -367,7 +367,7 @@ namespace IR6500
             }
         }
 
-        private void updateHoldback(string type, string data, string v)
+        private void updateHoldback(string type, string data, string channel)
         {
             this.holdbackBox.Value = decimal.Parse(data, CultureInfo.InvariantCulture);
         }

@@ -7,16 +7,16 @@ namespace IR6500Com.Messages
     {
         public DataPacket getDataToSend()
         {
-            byte[] a0 = new byte[8];
-            a0[0] = Protocol.EOT;       // start of transmit
-            a0[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
-            a0[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
-            a0[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
-            a0[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
-            a0[5] = Protocol.HexCharToByte("48");       // ASCII H          1048
-            a0[6] = Protocol.HexCharToByte("62");       // ASCII b          1062
-            a0[7] = Protocol.ENQ;       // end of transmit
-            return new DataPacket(a0);
+            byte[] data = new byte[8];
+            data[0] = Protocol.EOT;       // start of transmit
+            data[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
+            data[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
+            data[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
+            data[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
+            data[5] = Protocol.HexCharToByte("48");       // ASCII H          1048
+            data[6] = Protocol.HexCharToByte("62");       // ASCII b          1062
+            data[7] = Protocol.ENQ;       // end of transmit
+            return new DataPacket(data);
         }
     }
 }

@@ -33,27 +33,27 @@ namespace IR6500Com.Messages
                 rampValue = rampValue + "00";
             }
 
-            byte[] a0 = new byte[15];
-            a0[0] = Protocol.EOT;       // start of transmit
-            a0[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
-            a0[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
-            a0[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
-            a0[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
-            a0[5] = Protocol.STX;       // start text
-            a0[6] = Protocol.HexCharToByte("72");     // r Ramp rate
-            a0[7] = Encoding.ASCII.GetBytes(step)[0];
+            byte[] data = new byte[15];
+            data[0] = Protocol.EOT;       // start of transmit
+            data[1] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A1
+            data[2] = Protocol.HexCharToByte("30");       // ASCII Hex digit 0, A2
+            data[3] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A3
+            data[4] = Protocol.HexCharToByte("31");       // ASCII Hex digit 1, A4
+            data[5] = Protocol.STX;       // start text
+            data[6] = Protocol.HexCharToByte("72");     // r Ramp rate
+            data[7] = Encoding.ASCII.GetBytes(step)[0];
             // Exactly five characters are sent, so a value longer than five is truncated and "-1"
             // gives "-1.00".
-            a0[8] = Encoding.ASCII.GetBytes(rampValue)[0];
-            a0[9] = Encoding.ASCII.GetBytes(rampValue)[1];
-            a0[10] = Encoding.ASCII.GetBytes(rampValue)[2];
-            a0[11] = Encoding.ASCII.GetBytes(rampValue)[3];
-            a0[12] = Encoding.ASCII.GetBytes(rampValue)[4];
-            a0[13] = Protocol.ETX;       // end of text
+            data[8] = Encoding.ASCII.GetBytes(rampValue)[0];
+            data[9] = Encoding.ASCII.GetBytes(rampValue)[1];
+            data[10] = Encoding.ASCII.GetBytes(rampValue)[2];
+            data[11] = Encoding.ASCII.GetBytes(rampValue)[3];
+            data[12] = Encoding.ASCII.GetBytes(rampValue)[4];
+            data[13] = Protocol.ETX;       // end of text
             // Checksum is the XOR from the mnemonic byte through ETX, excluding STX and the
             // address.
-            a0[14] = (byte)(a0[6] ^ a0[7] ^ a0[8] ^ a0[9] ^ a0[10] ^ a0[11] ^ a0[12] ^ a0[13]);
-            return new DataPacket(a0);
+            data[14] = (byte)(data[6] ^ data[7] ^ data[8] ^ data[9] ^ data[10] ^ data[11] ^ data[12] ^ data[13]);
+            return new DataPacket(data);
         }
     }
 }
