@@ -193,10 +193,10 @@ namespace IR6500
         {
             BufferInfoText.Text = "Step: " + this.CurrentStep.ToString();
 
-            // Both bars have a Maximum of 25, and a ProgressBar throws on a value out of range, so
-            // the counts are clamped.
-            this.BufferLoadBar.Value = Math.Clamp(rail.responseQueue.Count, 0, 25);
-            this.WriteBufferProgressBar.Value = Math.Clamp(rail.toSend.Count, 0, 25);
+            // A ProgressBar throws on a value out of range, so the counts are clamped to each bar's
+            // Maximum.
+            this.BufferLoadBar.Value = Math.Clamp(rail.responseQueue.Count, 0, this.BufferLoadBar.Maximum);
+            this.WriteBufferProgressBar.Value = Math.Clamp(rail.toSend.Count, 0, this.WriteBufferProgressBar.Maximum);
         }
 
         private void PNTBox_TextChanged(object sender, EventArgs e)
@@ -1092,14 +1092,6 @@ namespace IR6500
             // These are the last five samples, oldest first.
             var filteredHistory = temperatureHistory.Skip(temperatureHistory.Count - 5).Take(5).ToList();
 
-            decimal[] allValues = { 
-                filteredHistory[0],
-                filteredHistory[1],
-                filteredHistory[2],
-                filteredHistory[3],
-                filteredHistory[4]
-            };
-
             // Five strictly rising samples mean the temperature is still climbing, so keep
             // waiting.
             if(filteredHistory[4] > filteredHistory[3] && filteredHistory[3] > filteredHistory[2] && 
@@ -1115,10 +1107,9 @@ namespace IR6500
             }
 
 
-            decimal Maximum = allValues.Max();
-            decimal Minimum = allValues.Min();
+            decimal Maximum = filteredHistory.Max();
 
-            decimal average = allValues.Average();
+            decimal average = filteredHistory.Average();
 
             // The readings count as settled when the average is within the threshold of the
             // maximum. Example: 100, 101, 101, 102, 101 gives an average of 101 and a maximum of

@@ -65,9 +65,7 @@ public class CommRail
 
     public string[] GetAvailablePorts()
     {
-        var ports = SerialPort.GetPortNames();
-
-        return ports;
+        return SerialPort.GetPortNames();
     }
 
     public bool IsOpen()

@@ -1,8 +1,7 @@
 namespace IR6500Com.Messages
 {
 	/// <summary>
-	/// Handshake frame sent to the controller at fixed address "0011"; unlike the read requests it
-	/// ends with byte 0x05 written directly rather than through Protocol.ENQ.
+	/// Handshake frame sent to the controller at fixed address "0011", mnemonic "#3".
 	/// </summary>
 	internal class AL808Handshake : AL808Request
 	{
@@ -17,7 +16,7 @@ namespace IR6500Com.Messages
             b[4] = Protocol.HexCharToByte("31");        // ASCII Hex digit 1, A4
             b[5] = Protocol.HexCharToByte("23");        // ASCII #           1023
             b[6] = Protocol.HexCharToByte("33");        // ASCII 3           1033
-            b[7] = Protocol.HexCharToByte("05");        // end of transmit
+            b[7] = Protocol.ENQ;                        // end of transmit
             return new DataPacket(b);
         }
     }

@@ -11,7 +11,7 @@ namespace IR6500Com.Messages
             byte[] b = new byte[3];
             b[0] = Protocol.HexCharToByte("23");  // ASCII #
             b[1] = Protocol.HexCharToByte("33");  // ASCII 3
-            b[2] = Protocol.HexCharToByte("05");
+            b[2] = Protocol.ENQ;
             return new DataPacket(b);
         }
     }

@@ -21,8 +21,7 @@ namespace IR6500Com.Messages
             data[6] = Protocol.HexCharToByte("23");//'#'
             data[7] = Protocol.HexCharToByte("33");//Character indicating start screen '3'
             data[8] = Protocol.HexCharToByte("30");//'0'
-            // Left without a comment in the source, but it is still a '0' like its neighbours.
-            data[9] = Protocol.HexCharToByte("30");
+            data[9] = Protocol.HexCharToByte("30");//'0'
             data[10] = Protocol.HexCharToByte("30");//'0'
             data[11] = Protocol.HexCharToByte("31");//'1'
             data[12] = Protocol.ETX; //Control character - Transmissions to the AL808 are terminated with the ETX.
